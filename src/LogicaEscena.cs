@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class LogicaEscena : MonoBehaviour
 {
+    public GameObject prefabPared1;
+    private Disparo disparo;
+
     private void Awake() // Se asignan valores de variables
     {
         // Assumes one Disparo exists in the scene; if none is found, the next line throws on every

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class Proyectil : MonoBehaviour
 {
+    private GameObject paredImpactada;
+
     public Proyectil()
     {
         paredImpactada = null;

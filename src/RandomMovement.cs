@@ -1,6 +1,9 @@
 using UnityEngine;
 
 public partial class RandomMovement : MonoBehaviour {
+	public GameObject puntoInicio;
+	private CharacterController _characterController;
+	private Vector3 direccion;
 	
 	public float velocidad = 7f;
 	public float tiempoCambioDireccion = 5f;
