@@ -1,4 +1,4 @@
-// Plays the engine: runs the scene, printing it each second.
+// Plays the engine, printing the scene each second.
 using System.Linq;
 using UnityEngine;
 using static UnityEngine.Engine;
@@ -14,7 +14,7 @@ public static class Escena {
 		Time.time = 0;
 		scene.AddRange([
 			new GameObject(new LogicaEscena { prefabPared1 = new GameObject(new MeshRenderer()) { tag = "Pared", position = new(0, 0, 10) } }),
-			new GameObject(new Disparo { prefabProyectil = new GameObject(new Proyectil(), new MeshRenderer()), puntoDisparo = new GameObject { position = new(0, 1, 0) } }),
+			new GameObject(new Disparo { prefabProyectil = new GameObject(new Proyectil(), new MeshRenderer()) { tag = "Proyectil" }, puntoDisparo = new GameObject { position = new(0, 1, 0) } }),
 			new GameObject(new RandomMovement { puntoInicio = new GameObject() }, new CharacterController())]);
 	}
 

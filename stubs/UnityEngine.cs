@@ -9,7 +9,6 @@ namespace UnityEngine;
 public record struct Vector3(float x, float y, float z) {
 	public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
 	public static Vector3 operator *(Vector3 a, float f) => new(a.x * f, a.y * f, a.z * f);
-
 	public static Vector3 RotateTowards(Vector3 current, Vector3 target, float maxRadiansDelta, float maxMagnitudeDelta) {
 		float a = MathF.Atan2(current.x, current.z);
 		a += Math.Clamp(MathF.IEEERemainder(MathF.Atan2(target.x, target.z) - a, MathF.Tau), -maxRadiansDelta, maxRadiansDelta);
@@ -29,7 +28,7 @@ public static class Random {
 public enum Color { white, red }
 public record struct Material(Color color);
 public static class Mathf { public const float Deg2Rad = MathF.PI / 180; }
-public static class Time { public const float deltaTime = 0.02f; public static float time; }
+public static class Time { public const float deltaTime = .02f; public static float time; }
 
 public class GameObject {
 	public string tag;
@@ -55,7 +54,6 @@ public class MonoBehaviour {
 	public T GetComponent<T>() => gameObject.GetComponent<T>();
 	public void Invoke(string methodName, float time) => InvokeRepeating(methodName, time, 0);
 	public void InvokeRepeating(string methodName, float time, float repeatRate) => gameObject.invokes.Add((methodName, Time.time + time, repeatRate));
-
 	public static GameObject Instantiate(GameObject original) {
 		var g = new GameObject([.. original.componentes.Select(c => (MonoBehaviour)c.MemberwiseClone())]) { tag = original.tag, position = original.position };
 		Engine.scene.Add(g);
@@ -71,7 +69,6 @@ public record Collision(GameObject gameObject);
 
 public static class Engine {
 	public static List<GameObject> scene = new();
-
 	public static void Frame() {
 		foreach (var g in scene.ToArray()) {
 			if (!g.iniciado) { g.iniciado = true; g.SendMessage("Awake"); g.SendMessage("Start"); }

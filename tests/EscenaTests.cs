@@ -28,8 +28,8 @@ public class EscenaTests {
 	public void Personaje() {
 		Cargar();
 		var g = Engine.scene[2];
-		for (var f = g.forward; Time.time < 1; f = g.forward) {
-			var a = g.position;
+		while (Time.time < 1) {
+			Vector3 a = g.position, f = g.forward;
 			Paso();
 			Assert.Equal(a + g.forward * 7 * Time.deltaTime, g.position);
 			Assert.True(f.x * g.forward.x + f.z * g.forward.z > .9995f); // cos 1.8°
