@@ -4,11 +4,6 @@ public partial class Proyectil : MonoBehaviour
 {
     private GameObject paredImpactada;
 
-    public Proyectil()
-    {
-        paredImpactada = null;
-    }
-
     void Start()
     {
         Invoke("DestruirProyectil", 6.0f);
