@@ -7,8 +7,7 @@ public partial class LogicaEscena : MonoBehaviour
 
     private void Awake() // Se asignan valores de variables
     {
-        // Assumes one Disparo exists in the scene; if none is found, the next line throws on every
-        // shot.
+        // Assumes one Disparo exists in the scene; if none is found, Disparar throws on every shot.
         disparo = FindObjectOfType<Disparo>();
     }
 
